@@ -56,7 +56,7 @@ public class CodecTests
 	}
 
 	[Fact]
-	public void Get7SendsTheTcpConnTableRequest()
+	public async Task Get7SendsTheTcpConnTableRequest()
 	{
 		UdpClient echo = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0));
 		ManagerSession s = new ManagerSession("127.0.0.1", "public", ((IPEndPoint)echo.Client.LocalEndPoint).Port);
@@ -72,6 +72,6 @@ public class CodecTests
 		echo.Close();
 
 		Assert.Equal(new uint[] { 1, 3, 6, 1, 2, 1, 6, 13, 1, 2, 192, 168, 100, 10, 139, 0, 0, 0, 0, 32920 }, varbinds[0][0].Value);
-		Assert.Equal(33, request.Result[2][2].Value);
+		Assert.Equal(33, (await request)[2][2].Value);
 	}
 }
