@@ -144,7 +144,7 @@ namespace WelnoRel.CALDEMEX.Snmpbrowser.X690
 			return m.ToArray() ;
 		}
 
-		/** Big-endian octets of v, fewest first: two's complement when signed.
+		/** Big-endian octets of v in the fewest octets: two's complement when signed.
 		*/
 		private static byte[] Minimal(int v, bool signed) {
 			byte[] b = { (byte) (v >> 24), (byte) (v >> 16), (byte) (v >> 8), (byte) v } ;
