@@ -21,9 +21,16 @@ namespace WelnoRel.CALDEMEX.Snmpbrowser
 			agentCommunity = c;
 			port = p;
 			IPAddress ipaddr = null;
-			ipaddr = Dns.GetHostByName (a).AddressList [0];
-			agent = new IPEndPoint (ipaddr, port);
-			udp.Client.Connect (agent);
+			try {
+				ipaddr = Dns.GetHostByName (a).AddressList [0];
+				agent = new IPEndPoint (ipaddr, port);
+				udp.Client.Connect (agent);
+			}
+			catch {
+				udp.Close() ;
+				throw ;
+			}
+			udp.Client.ReceiveTimeout = 5000;	// ms; a lost request or reply throws from Get
 		}
 
 		public void Close() {
@@ -141,6 +148,7 @@ namespace WelnoRel.CALDEMEX.Snmpbrowser
 			}
 			catch(Exception e){
 				Console.WriteLine(e.Message);
+				throw;
 			}			
 			MemoryStream Bob = new MemoryStream (reply, false);
 			pdu = new SnmpBER(Bob);
@@ -229,6 +237,7 @@ namespace WelnoRel.CALDEMEX.Snmpbrowser
 			}
 			catch(Exception e){
 				Console.WriteLine(e.Message);
+				throw;
 			}			
 
 			MemoryStream Bob = new MemoryStream (reply, false);
@@ -320,6 +329,7 @@ namespace WelnoRel.CALDEMEX.Snmpbrowser
 			}
 			catch(Exception e){
 				Console.WriteLine(e.Message);
+				throw;
 			}			
 		
 			MemoryStream Bob = new MemoryStream (reply, false);
@@ -411,6 +421,7 @@ namespace WelnoRel.CALDEMEX.Snmpbrowser
 			}
 			catch(Exception e){
 				Console.WriteLine(e.Message);
+				throw;
 			}			
 		
 			MemoryStream Bob = new MemoryStream (reply, false);
@@ -502,6 +513,7 @@ namespace WelnoRel.CALDEMEX.Snmpbrowser
 			}
 			catch(Exception e){
 				Console.WriteLine(e.Message);
+				throw;
 			}			
 		
 			MemoryStream Bob = new MemoryStream (reply, false);
@@ -595,6 +607,7 @@ namespace WelnoRel.CALDEMEX.Snmpbrowser
 			}
 			catch(Exception e){
 				Console.WriteLine(e.Message);
+				throw;
 			}			
 		
 			MemoryStream Bob = new MemoryStream (reply, false);
@@ -688,6 +701,7 @@ namespace WelnoRel.CALDEMEX.Snmpbrowser
 			}
 			catch(Exception e){
 				Console.WriteLine(e.Message);
+				throw;
 			}			
 		
 			MemoryStream Bob = new MemoryStream (reply, false);
@@ -716,7 +730,7 @@ namespace WelnoRel.CALDEMEX.Snmpbrowser
 			byte[] obj = {165, 44, 2, 4, 238, 56, 0, 35, 2, 1, 0, 2, 1, 33,
 				      48, 30, 48, 28, 6, 24, 43, 6, 1, 2, 1, 6, 13, 1, 2, 
 				      129, 64, 129, 40, 100, 10, 129, 11, 0, 0, 0, 0, 130, 
-				      129, 24, 5, 0, 5, 0};
+				      129, 24, 5, 0};
 
 
 			byte[] snmpcom_pc = Encoding.Default.GetBytes("public");
@@ -781,6 +795,7 @@ namespace WelnoRel.CALDEMEX.Snmpbrowser
 			}
 			catch(Exception e){
 				Console.WriteLine(e.Message);
+				throw;
 			}			
 		
 			MemoryStream Bob = new MemoryStream (reply, false);
@@ -871,6 +886,7 @@ namespace WelnoRel.CALDEMEX.Snmpbrowser
 			}
 			catch(Exception e){
 				Console.WriteLine(e.Message);
+				throw;
 			}			
 		
 			MemoryStream Bob = new MemoryStream (reply, false);
@@ -962,6 +978,7 @@ namespace WelnoRel.CALDEMEX.Snmpbrowser
 			}
 			catch(Exception e){
 				Console.WriteLine(e.Message);
+				throw;
 			}			
 		
 			MemoryStream Bob = new MemoryStream (reply, false);
@@ -1052,6 +1069,7 @@ namespace WelnoRel.CALDEMEX.Snmpbrowser
 			}
 			catch(Exception e){
 				Console.WriteLine(e.Message);
+				throw;
 			}			
 		
 			MemoryStream Bob = new MemoryStream (reply, false);
@@ -1143,6 +1161,7 @@ namespace WelnoRel.CALDEMEX.Snmpbrowser
 			}
 			catch(Exception e){
 				Console.WriteLine(e.Message);
+				throw;
 			}			
 		
 			MemoryStream Bob = new MemoryStream (reply, false);

@@ -26,12 +26,14 @@ namespace WelnoRel.CALDEMEX.Snmpbrowser
 		public DataTable FillFromFile(string FileName, DataSet ds, DataTable TableName)
 		{
 			
-			StreamReader streamFile = new StreamReader(FileName);
-			while(!(streamFile.Peek() == -1))
+			using(StreamReader streamFile = new StreamReader(FileName))
 			{
+				while(!(streamFile.Peek() == -1))
+				{
 				
-				string buffer = streamFile.ReadLine();
-				ds.Tables[TableName.TableName].Rows.Add(buffer.Split(char.Parse(",")));
+					string buffer = streamFile.ReadLine();
+					ds.Tables[TableName.TableName].Rows.Add(buffer.Split(char.Parse(",")));
+				}
 			}
 			return ds.Tables[TableName.TableName];
 		}

@@ -26,15 +26,23 @@ public class Agent : IDisposable
 		snmpd = Process.Start(start);
 		snmpd.BeginOutputReadLine();
 		snmpd.BeginErrorReadLine();
-		// Until it answers, Get gives back its own request.
+		// Until it answers, Get throws.
 		for (int tries = 0; tries < 100; tries++)
 		{
 			ManagerSession s = Session("public");
-			Universal[] reply = s.Get(s.VarBind(Mib2));
-			s.Close();
-			if (((uint[])reply[0][0].Value).Length > Mib2.Length)
+			try
+			{
+				s.Get(s.VarBind(Mib2));
 				return;
-			System.Threading.Thread.Sleep(100);
+			}
+			catch (SocketException)
+			{
+				System.Threading.Thread.Sleep(100);
+			}
+			finally
+			{
+				s.Close();
+			}
 		}
 		throw new InvalidOperationException("snmpd did not answer");
 	}

@@ -1,5 +1,8 @@
 using System;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading.Tasks;
 using WelnoRel.CALDEMEX.Snmpbrowser;
 using WelnoRel.CALDEMEX.Snmpbrowser.X690;
 using Xunit;
@@ -42,7 +45,7 @@ public class ManagerTests : IDisposable
 		ManagerSession session = agent.Session("public");
 		Assert.Equal("1.3.6.1.2.1.1.1.0", string.Join(".", (uint[])session.Get(session.VarBind(Agent.Mib2))[0][0].Value));
 		session.Close();
-		Assert.Equal(Agent.Mib2, session.Get(session.VarBind(Agent.Mib2))[0][0].Value);
+		Assert.Throws<ObjectDisposedException>(() => session.Get(session.VarBind(Agent.Mib2)));
 	}
 
 	[Fact]
@@ -147,14 +150,27 @@ public class ManagerTests : IDisposable
 	}
 
 	[Fact]
-	public void NothingListeningGivesBackTheRequest()
+	public void NothingListeningThrowsAndLeavesTheLaterSlotsNull()
 	{
 		ManagerSession none = new ManagerSession("127.0.0.1", "public", Agent.FreePort());
-		Assert.Throws<IndexOutOfRangeException>(() => new ManagerItem(none, Agent.Mib2));
+		Assert.Throws<SocketException>(() => new ManagerItem(none, Agent.Mib2));
 		ManagerItem item = new ManagerItem(none, Agent.Mib2, 2);
 		none.Close();
 		Assert.Equal(Agent.Mib2, item.Oid);
 		Assert.Null(item.Value.Value);
 		Assert.Throws<NullReferenceException>(() => item.Value1);
+	}
+
+	[Fact]
+	public void ASilentAgentTimesOut()
+	{
+		UdpClient silent = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0));
+		ManagerSession quiet = new ManagerSession("127.0.0.1", "public", ((IPEndPoint)silent.Client.LocalEndPoint).Port);
+		Task<Exception> get = Task.Run(() => Record.Exception(() => quiet.Get(quiet.VarBind(Agent.Mib2))));
+		bool ended = get.Wait(10000);
+		quiet.Close();
+		silent.Close();
+		Assert.True(ended);
+		Assert.IsType<SocketException>(get.Result);
 	}
 }

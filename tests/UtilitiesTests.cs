@@ -1,3 +1,4 @@
+using System;
 using System.Data;
 using System.IO;
 using WelnoRel.CALDEMEX.Snmpbrowser;
@@ -24,9 +25,24 @@ public class UtilitiesTests
 		hosts.Columns.Add("port");
 
 		DataTable filled = new clsUtilities().FillFromFile(file, ds, hosts);
+		File.WriteAllText(file, "");	// refused while a reader holds the file
 		File.Delete(file);
 
 		Assert.Equal(2, filled.Rows.Count);
 		Assert.Equal(new object[] { "10.0.0.2", "private", "16161" }, filled.Rows[1].ItemArray);
+	}
+
+	[Fact]
+	public void ReleasesTheFileWhenARowFails()
+	{
+		string file = Path.GetTempFileName();
+		File.WriteAllText(file, "10.0.0.1,public");
+		DataSet ds = new DataSet();
+		DataTable hosts = ds.Tables.Add("hosts");
+		hosts.Columns.Add("address");
+
+		Assert.Throws<ArgumentException>(() => new clsUtilities().FillFromFile(file, ds, hosts));
+		File.WriteAllText(file, "");
+		File.Delete(file);
 	}
 }
