@@ -44,8 +44,7 @@ namespace WelnoRel.CALDEMEX.Snmpbrowser
 			vbs[0] = new Universal(oid) ;
 			vbs[1] = Universal.Null ;
 
-			Universal et = new Universal(vbs) ;
-			return et; 
+			return new Universal(vbs) ;
 		}
 
 
@@ -54,21 +53,17 @@ namespace WelnoRel.CALDEMEX.Snmpbrowser
 		public Universal PDU(SnmpType t, params Universal[] vbinds) {
 			seq += 10;
 			
-			SnmpType ptype = t;
-			
 			Universal[] fields = new Universal[4] {
 				new Universal(seq), 
 				new Universal(0),	// Not used
 				new Universal(0),	// Not used
 				new Universal(vbinds)
 			};
-			Universal pdu = 
-				new SnmpBER(ptype, fields);
-			return pdu;
+			return new SnmpBER(t, fields);
 		}
 
 		public Universal[] Get(params Universal[] vbinds) {
-			int tag = (int) 48;
+			int tag = 48;
 
 			Universal[] bers = new Universal[] {
 				new Universal(2),
@@ -84,10 +79,7 @@ namespace WelnoRel.CALDEMEX.Snmpbrowser
 			byte[] obj = {165, 24, 2, 4, 238, 40, 1, 129, 2, 1, 0, 2,
 				      1, 10, 48, 10, 48, 8, 6, 4, 43, 6, 1, 2, 5, 0};
 
-			byte[] snmpcom_pc = Encoding.Default.GetBytes("public");
 			byte[] snmpcom_n = Encoding.Default.GetBytes(agentCommunity);
-
-			string vbind = System.Text.Encoding.Default.GetString(snmpcom_n);
 
 			int datasize = head.Length + snmpcom_n.Length + obj.Length;
 
@@ -96,12 +88,8 @@ namespace WelnoRel.CALDEMEX.Snmpbrowser
 			if (snmpcom_n.Length > comm.Length){
 				int stepper = snmpcom_n.Length - comm.Length;
 
-				int uous = 37 + stepper;
-				int lour = 6 + stepper;
-				
-				head [1] = Convert.ToByte (uous);
-				head [6] = Convert.ToByte (lour);
-
+				head [1] = Convert.ToByte (37 + stepper);
+				head [6] = Convert.ToByte (6 + stepper);
 			}
 			if (snmpcom_n.Length < comm.Length){
 				int k = comm.Length - snmpcom_n.Length;
@@ -150,17 +138,13 @@ namespace WelnoRel.CALDEMEX.Snmpbrowser
 				Console.WriteLine(e.Message);
 				throw;
 			}			
-			MemoryStream Bob = new MemoryStream (reply, false);
-			pdu = new SnmpBER(Bob);
+			pdu = new SnmpBER(new MemoryStream (reply, false));
 
-			Universal Larry = pdu[2];
-			Universal Terry = Larry [3];
-
-			return (Universal[]) Terry.Value;
+			return (Universal[]) pdu[2][3].Value;	// the reply PDU's varbinds
 		}
 
 		public Universal[] Get1(params Universal[] vbinds) {
-			int tag = (int) 48;
+			int tag = 48;
 
 			Universal[] bers = new Universal[] {
 				new Universal(2),
@@ -175,10 +159,7 @@ namespace WelnoRel.CALDEMEX.Snmpbrowser
 			byte[] obj = {165, 31, 2, 4, 238, 40, 0, 109, 2, 1, 0, 2, 1, 33, 48, 17, 48, 15, 
 				6, 11, 43, 6, 1, 2, 1, 25, 6, 3, 1, 2, 1, 5, 0};
 
-			byte[] snmpcom_pc = Encoding.Default.GetBytes("public");
 			byte[] snmpcom_n = Encoding.Default.GetBytes(agentCommunity);
-
-			string vbind = System.Text.Encoding.Default.GetString(snmpcom_n);
 
 			int datasize = head.Length + snmpcom_n.Length + obj.Length;
 			byte[] data = new byte[datasize];
@@ -186,12 +167,8 @@ namespace WelnoRel.CALDEMEX.Snmpbrowser
 			if (snmpcom_n.Length > comm.Length){
 				int stepper = snmpcom_n.Length - comm.Length;
 
-				int uous = 44 + stepper;
-				int lour = 6 + stepper;
-			
-				head [1] = Convert.ToByte (uous);
-				head [6] = Convert.ToByte (lour);
-
+				head [1] = Convert.ToByte (44 + stepper);
+				head [6] = Convert.ToByte (6 + stepper);
 			}
 			if (snmpcom_n.Length < comm.Length){
 				int k = comm.Length - snmpcom_n.Length;
@@ -240,17 +217,13 @@ namespace WelnoRel.CALDEMEX.Snmpbrowser
 				throw;
 			}			
 
-			MemoryStream Bob = new MemoryStream (reply, false);
-			pdu = new SnmpBER(Bob);
+			pdu = new SnmpBER(new MemoryStream (reply, false));
 
-			Universal Larry = pdu[2];
-			Universal Terry = Larry [3];
-
-			return (Universal[]) Terry.Value;
+			return (Universal[]) pdu[2][3].Value;	// the reply PDU's varbinds
 		}
 
 		public Universal[] Get2(params Universal[] vbinds) {
-			int tag = (int) 48;
+			int tag = 48;
 
 			Universal[] bers = new Universal[] {
 				new Universal(2),
@@ -267,10 +240,7 @@ namespace WelnoRel.CALDEMEX.Snmpbrowser
 				      1, 34, 48, 17, 48, 15, 6, 11, 43, 6, 1, 2, 1, 25, 
 				      6, 3, 1, 2, 34, 5, 0};
 
-			byte[] snmpcom_pc = Encoding.Default.GetBytes("public");
 			byte[] snmpcom_n = Encoding.Default.GetBytes(agentCommunity);
-
-			string vbind = System.Text.Encoding.Default.GetString(snmpcom_n);
 
 			int datasize = head.Length + snmpcom_n.Length + obj.Length;
 			byte[] data = new byte[datasize];
@@ -278,12 +248,8 @@ namespace WelnoRel.CALDEMEX.Snmpbrowser
 			if (snmpcom_n.Length > comm.Length){
 				int stepper = snmpcom_n.Length - comm.Length;
 
-				int uous = 44 + stepper;
-				int lour = 6 + stepper;
-			
-				head [1] = Convert.ToByte (uous);
-				head [6] = Convert.ToByte (lour);
-
+				head [1] = Convert.ToByte (44 + stepper);
+				head [6] = Convert.ToByte (6 + stepper);
 			}
 			if (snmpcom_n.Length < comm.Length){
 				int k = comm.Length - snmpcom_n.Length;
@@ -332,17 +298,13 @@ namespace WelnoRel.CALDEMEX.Snmpbrowser
 				throw;
 			}			
 		
-			MemoryStream Bob = new MemoryStream (reply, false);
-			pdu = new SnmpBER(Bob);
+			pdu = new SnmpBER(new MemoryStream (reply, false));
 
-			Universal Larry = pdu[2];
-			Universal Terry = Larry [3];
-
-			return (Universal[]) Terry.Value;
+			return (Universal[]) pdu[2][3].Value;	// the reply PDU's varbinds
 		}
 
 		public Universal[] Get3(params Universal[] vbinds) {
-			int tag = (int) 48;
+			int tag = 48;
 
 			Universal[] bers = new Universal[] {
 				new Universal(2),
@@ -359,10 +321,7 @@ namespace WelnoRel.CALDEMEX.Snmpbrowser
 				      1, 34, 48, 17, 48, 15, 6, 11, 43, 6, 1, 2, 1, 25, 
 				      6, 3, 1, 2, 67, 5, 0};
 
-			byte[] snmpcom_pc = Encoding.Default.GetBytes("public");
 			byte[] snmpcom_n = Encoding.Default.GetBytes(agentCommunity);
-
-			string vbind = System.Text.Encoding.Default.GetString(snmpcom_n);
 
 			int datasize = head.Length + snmpcom_n.Length + obj.Length;
 			byte[] data = new byte[datasize];
@@ -370,12 +329,8 @@ namespace WelnoRel.CALDEMEX.Snmpbrowser
 			if (snmpcom_n.Length > comm.Length){
 				int stepper = snmpcom_n.Length - comm.Length;
 
-				int uous = 44 + stepper;
-				int lour = 6 + stepper;
-			
-				head [1] = Convert.ToByte (uous);
-				head [6] = Convert.ToByte (lour);
-
+				head [1] = Convert.ToByte (44 + stepper);
+				head [6] = Convert.ToByte (6 + stepper);
 			}
 			if (snmpcom_n.Length < comm.Length){
 				int k = comm.Length - snmpcom_n.Length;
@@ -424,17 +379,13 @@ namespace WelnoRel.CALDEMEX.Snmpbrowser
 				throw;
 			}			
 		
-			MemoryStream Bob = new MemoryStream (reply, false);
-			pdu = new SnmpBER(Bob);
+			pdu = new SnmpBER(new MemoryStream (reply, false));
 
-			Universal Larry = pdu[2];
-			Universal Terry = Larry [3];
-
-			return (Universal[]) Terry.Value;
+			return (Universal[]) pdu[2][3].Value;	// the reply PDU's varbinds
 		}
 
 		public Universal[] Get4(params Universal[] vbinds) {
-			int tag = (int) 48;
+			int tag = 48;
 
 			Universal[] bers = new Universal[] {
 				new Universal(2),
@@ -450,10 +401,7 @@ namespace WelnoRel.CALDEMEX.Snmpbrowser
 				      1, 12, 48, 17, 48, 15, 6, 11, 43, 6, 1, 2, 1, 25, 
 				      3, 2, 1, 3, 0, 5, 0};
 
-			byte[] snmpcom_pc = Encoding.Default.GetBytes("public");
 			byte[] snmpcom_n = Encoding.Default.GetBytes(agentCommunity);
-
-			string vbind = System.Text.Encoding.Default.GetString(snmpcom_n);
 
 			int datasize = head.Length + snmpcom_n.Length + obj.Length;
 			byte[] data = new byte[datasize];
@@ -461,12 +409,8 @@ namespace WelnoRel.CALDEMEX.Snmpbrowser
 			if (snmpcom_n.Length > comm.Length){
 				int stepper = snmpcom_n.Length - comm.Length;
 
-				int uous = 44 + stepper;
-				int lour = 6 + stepper;
-			
-				head [1] = Convert.ToByte (uous);
-				head [6] = Convert.ToByte (lour);
-
+				head [1] = Convert.ToByte (44 + stepper);
+				head [6] = Convert.ToByte (6 + stepper);
 			}
 			if (snmpcom_n.Length < comm.Length){
 				int k = comm.Length - snmpcom_n.Length;
@@ -516,17 +460,13 @@ namespace WelnoRel.CALDEMEX.Snmpbrowser
 				throw;
 			}			
 		
-			MemoryStream Bob = new MemoryStream (reply, false);
-			pdu = new SnmpBER(Bob);
+			pdu = new SnmpBER(new MemoryStream (reply, false));
 
-			Universal Larry = pdu[2];
-			Universal Terry = Larry [3];
-
-			return (Universal[]) Terry.Value;
+			return (Universal[]) pdu[2][3].Value;	// the reply PDU's varbinds
 		}
 
 		public Universal[] Get5(params Universal[] vbinds) {
-			int tag = (int) 48;
+			int tag = 48;
 
 			Universal[] bers = new Universal[] {
 				new Universal(2),
@@ -544,10 +484,7 @@ namespace WelnoRel.CALDEMEX.Snmpbrowser
 				      6, 1, 2, 1, 25, 2, 3, 1, 3, 0, 5, 0};
 
 
-			byte[] snmpcom_pc = Encoding.Default.GetBytes("public");
 			byte[] snmpcom_n = Encoding.Default.GetBytes(agentCommunity);
-
-			string vbind = System.Text.Encoding.Default.GetString(snmpcom_n);
 
 			int datasize = head.Length + snmpcom_n.Length + obj.Length;
 			byte[] data = new byte[datasize];
@@ -555,12 +492,8 @@ namespace WelnoRel.CALDEMEX.Snmpbrowser
 			if (snmpcom_n.Length > comm.Length){
 				int stepper = snmpcom_n.Length - comm.Length;
 
-				int uous = 44 + stepper;
-				int lour = 6 + stepper;
-			
-				head [1] = Convert.ToByte (uous);
-				head [6] = Convert.ToByte (lour);
-
+				head [1] = Convert.ToByte (44 + stepper);
+				head [6] = Convert.ToByte (6 + stepper);
 			}
 			if (snmpcom_n.Length < comm.Length){
 				int k = comm.Length - snmpcom_n.Length;
@@ -610,17 +543,13 @@ namespace WelnoRel.CALDEMEX.Snmpbrowser
 				throw;
 			}			
 		
-			MemoryStream Bob = new MemoryStream (reply, false);
-			pdu = new SnmpBER(Bob);
+			pdu = new SnmpBER(new MemoryStream (reply, false));
 
-			Universal Larry = pdu[2];
-			Universal Terry = Larry [3];
-
-			return (Universal[]) Terry.Value;
+			return (Universal[]) pdu[2][3].Value;	// the reply PDU's varbinds
 		}
 
 		public Universal[] Get6(params Universal[] vbinds) {
-			int tag = (int) 48;
+			int tag = 48;
 
 			Universal[] bers = new Universal[] {
 				new Universal(2),
@@ -639,10 +568,7 @@ namespace WelnoRel.CALDEMEX.Snmpbrowser
 				      4, 2, 1, 2, 0, 5, 0};
 
 
-			byte[] snmpcom_pc = Encoding.Default.GetBytes("public");
 			byte[] snmpcom_n = Encoding.Default.GetBytes(agentCommunity);
-
-			string vbind = System.Text.Encoding.Default.GetString(snmpcom_n);
 
 			int datasize = head.Length + snmpcom_n.Length + obj.Length;
 			byte[] data = new byte[datasize];
@@ -650,12 +576,8 @@ namespace WelnoRel.CALDEMEX.Snmpbrowser
 			if (snmpcom_n.Length > comm.Length){
 				int stepper = snmpcom_n.Length - comm.Length;
 
-				int uous = 44 + stepper;
-				int lour = 6 + stepper;
-			
-				head [1] = Convert.ToByte (uous);
-				head [6] = Convert.ToByte (lour);
-
+				head [1] = Convert.ToByte (44 + stepper);
+				head [6] = Convert.ToByte (6 + stepper);
 			}
 			if (snmpcom_n.Length < comm.Length){
 				int k = comm.Length - snmpcom_n.Length;
@@ -704,17 +626,13 @@ namespace WelnoRel.CALDEMEX.Snmpbrowser
 				throw;
 			}			
 		
-			MemoryStream Bob = new MemoryStream (reply, false);
-			pdu = new SnmpBER(Bob);
+			pdu = new SnmpBER(new MemoryStream (reply, false));
 
-			Universal Larry = pdu[2];
-			Universal Terry = Larry [3];
-
-			return (Universal[]) Terry.Value;
+			return (Universal[]) pdu[2][3].Value;	// the reply PDU's varbinds
 		}
 		
 		public Universal[] Get7(params Universal[] vbinds) {
-			int tag = (int) 48;
+			int tag = 48;
 
 			Universal[] bers = new Universal[] {
 				new Universal(2),
@@ -733,10 +651,7 @@ namespace WelnoRel.CALDEMEX.Snmpbrowser
 				      129, 24, 5, 0};
 
 
-			byte[] snmpcom_pc = Encoding.Default.GetBytes("public");
 			byte[] snmpcom_n = Encoding.Default.GetBytes(agentCommunity);
-
-			string vbind = System.Text.Encoding.Default.GetString(snmpcom_n);
 
 			int datasize = head.Length + snmpcom_n.Length + obj.Length;
 			byte[] data = new byte[datasize];
@@ -744,12 +659,8 @@ namespace WelnoRel.CALDEMEX.Snmpbrowser
 			if (snmpcom_n.Length > comm.Length){
 				int stepper = snmpcom_n.Length - comm.Length;
 
-				int uous = 57 + stepper;
-				int lour = 6 + stepper;
-			
-				head [1] = Convert.ToByte (uous);
-				head [6] = Convert.ToByte (lour);
-
+				head [1] = Convert.ToByte (57 + stepper);
+				head [6] = Convert.ToByte (6 + stepper);
 			}
 			if (snmpcom_n.Length < comm.Length){
 				int k = comm.Length - snmpcom_n.Length;
@@ -798,17 +709,13 @@ namespace WelnoRel.CALDEMEX.Snmpbrowser
 				throw;
 			}			
 		
-			MemoryStream Bob = new MemoryStream (reply, false);
-			pdu = new SnmpBER(Bob);
+			pdu = new SnmpBER(new MemoryStream (reply, false));
 
-			Universal Larry = pdu[2];
-			Universal Terry = Larry [3];
-
-			return (Universal[]) Terry.Value;
+			return (Universal[]) pdu[2][3].Value;	// the reply PDU's varbinds
 		}
 
 		public Universal[] Get8(params Universal[] vbinds) {
-			int tag = (int) 48;
+			int tag = 48;
 
 			Universal[] bers = new Universal[] {
 				new Universal(2),
@@ -823,10 +730,7 @@ namespace WelnoRel.CALDEMEX.Snmpbrowser
 			byte[] obj = {165, 29, 2, 4, 238, 56, 0, 47, 2, 1, 0, 2, 1, 10, 
 				      48, 15, 48, 13, 6, 9, 43, 6, 1, 2, 1, 25, 1, 3, 0, 5, 0};
 
-			byte[] snmpcom_pc = Encoding.Default.GetBytes("public");
 			byte[] snmpcom_n = Encoding.Default.GetBytes(agentCommunity);
-
-			string vbind = System.Text.Encoding.Default.GetString(snmpcom_n);
 
 			int datasize = head.Length + snmpcom_n.Length + obj.Length;
 			byte[] data = new byte[datasize];
@@ -834,12 +738,8 @@ namespace WelnoRel.CALDEMEX.Snmpbrowser
 			if (snmpcom_n.Length > comm.Length){
 				int stepper = snmpcom_n.Length - comm.Length;
 
-				int uous = 42 + stepper;
-				int lour = 6 + stepper;
-			
-				head [1] = Convert.ToByte (uous);
-				head [6] = Convert.ToByte (lour);
-
+				head [1] = Convert.ToByte (42 + stepper);
+				head [6] = Convert.ToByte (6 + stepper);
 			}
 			if (snmpcom_n.Length < comm.Length){
 				int k = comm.Length - snmpcom_n.Length;
@@ -889,17 +789,13 @@ namespace WelnoRel.CALDEMEX.Snmpbrowser
 				throw;
 			}			
 		
-			MemoryStream Bob = new MemoryStream (reply, false);
-			pdu = new SnmpBER(Bob);
+			pdu = new SnmpBER(new MemoryStream (reply, false));
 
-			Universal Larry = pdu[2];
-			Universal Terry = Larry [3];
-
-			return (Universal[]) Terry.Value;
+			return (Universal[]) pdu[2][3].Value;	// the reply PDU's varbinds
 		}
 
 		public Universal[] Get9(params Universal[] vbinds) {
-			int tag = (int) 48;
+			int tag = 48;
 
 			Universal[] bers = new Universal[] {
 				new Universal(2),
@@ -916,10 +812,7 @@ namespace WelnoRel.CALDEMEX.Snmpbrowser
 				      48, 17, 48, 15, 6, 11, 43, 6, 1, 2, 1, 25, 4, 2, 1, 4, 
 				      0, 5, 0};
 
-			byte[] snmpcom_pc = Encoding.Default.GetBytes("public");
 			byte[] snmpcom_n = Encoding.Default.GetBytes(agentCommunity);
-
-			string vbind = System.Text.Encoding.Default.GetString(snmpcom_n);
 
 			int datasize = head.Length + snmpcom_n.Length + obj.Length;
 			byte[] data = new byte[datasize];
@@ -927,12 +820,8 @@ namespace WelnoRel.CALDEMEX.Snmpbrowser
 			if (snmpcom_n.Length > comm.Length){
 				int stepper = snmpcom_n.Length - comm.Length;
 
-				int uous = 44 + stepper;
-				int lour = 6 + stepper;
-			
-				head [1] = Convert.ToByte (uous);
-				head [6] = Convert.ToByte (lour);
-
+				head [1] = Convert.ToByte (44 + stepper);
+				head [6] = Convert.ToByte (6 + stepper);
 			}
 			if (snmpcom_n.Length < comm.Length){
 				int k = comm.Length - snmpcom_n.Length;
@@ -981,17 +870,13 @@ namespace WelnoRel.CALDEMEX.Snmpbrowser
 				throw;
 			}			
 		
-			MemoryStream Bob = new MemoryStream (reply, false);
-			pdu = new SnmpBER(Bob);
+			pdu = new SnmpBER(new MemoryStream (reply, false));
 
-			Universal Larry = pdu[2];
-			Universal Terry = Larry [3];
-
-			return (Universal[]) Terry.Value;
+			return (Universal[]) pdu[2][3].Value;	// the reply PDU's varbinds
 		}
 
 		public Universal[] Get10(params Universal[] vbinds) {
-			int tag = (int) 48;
+			int tag = 48;
 
 			Universal[] bers = new Universal[] {
 				new Universal(2),
@@ -1007,10 +892,7 @@ namespace WelnoRel.CALDEMEX.Snmpbrowser
 			byte[] obj = {165, 32, 2, 4, 238, 8, 0, 84, 2, 1, 0, 2, 1, 33, 48, 18, 48, 16, 
 				      6, 12, 43, 6, 1, 2, 1, 25, 4, 2, 1, 5, 0, 1, 5, 0};
 
-			byte[] snmpcom_pc = Encoding.Default.GetBytes("public");
 			byte[] snmpcom_n = Encoding.Default.GetBytes(agentCommunity);
-
-			string vbind = System.Text.Encoding.Default.GetString(snmpcom_n);
 
 			int datasize = head.Length + snmpcom_n.Length + obj.Length;
 			byte[] data = new byte[datasize];
@@ -1018,12 +900,8 @@ namespace WelnoRel.CALDEMEX.Snmpbrowser
 			if (snmpcom_n.Length > comm.Length){
 				int stepper = snmpcom_n.Length - comm.Length;
 
-				int uous = 45 + stepper;
-				int lour = 6 + stepper;
-			
-				head [1] = Convert.ToByte (uous);
-				head [6] = Convert.ToByte (lour);
-
+				head [1] = Convert.ToByte (45 + stepper);
+				head [6] = Convert.ToByte (6 + stepper);
 			}
 			if (snmpcom_n.Length < comm.Length){
 				int k = comm.Length - snmpcom_n.Length;
@@ -1072,17 +950,13 @@ namespace WelnoRel.CALDEMEX.Snmpbrowser
 				throw;
 			}			
 		
-			MemoryStream Bob = new MemoryStream (reply, false);
-			pdu = new SnmpBER(Bob);
+			pdu = new SnmpBER(new MemoryStream (reply, false));
 
-			Universal Larry = pdu[2];
-			Universal Terry = Larry [3];
-
-			return (Universal[]) Terry.Value;
+			return (Universal[]) pdu[2][3].Value;	// the reply PDU's varbinds
 		}
 
 		public Universal[] Get11(params Universal[] vbinds) {
-			int tag = (int) 48;
+			int tag = 48;
 
 			Universal[] bers = new Universal[] {
 				new Universal(2),
@@ -1099,10 +973,7 @@ namespace WelnoRel.CALDEMEX.Snmpbrowser
 				      12, 43, 6, 1, 2, 1, 25, 5, 1, 1, 2, 0, 1, 5, 0};
 
 
-			byte[] snmpcom_pc = Encoding.Default.GetBytes("public");
 			byte[] snmpcom_n = Encoding.Default.GetBytes(agentCommunity);
-
-			string vbind = System.Text.Encoding.Default.GetString(snmpcom_n);
 
 			int datasize = head.Length + snmpcom_n.Length + obj.Length;
 			byte[] data = new byte[datasize];
@@ -1110,12 +981,8 @@ namespace WelnoRel.CALDEMEX.Snmpbrowser
 			if (snmpcom_n.Length > comm.Length){
 				int stepper = snmpcom_n.Length - comm.Length;
 
-				int uous = 45 + stepper;
-				int lour = 6 + stepper;
-			
-				head [1] = Convert.ToByte (uous);
-				head [6] = Convert.ToByte (lour);
-
+				head [1] = Convert.ToByte (45 + stepper);
+				head [6] = Convert.ToByte (6 + stepper);
 			}
 			if (snmpcom_n.Length < comm.Length){
 				int k = comm.Length - snmpcom_n.Length;
@@ -1164,13 +1031,9 @@ namespace WelnoRel.CALDEMEX.Snmpbrowser
 				throw;
 			}			
 		
-			MemoryStream Bob = new MemoryStream (reply, false);
-			pdu = new SnmpBER(Bob);
+			pdu = new SnmpBER(new MemoryStream (reply, false));
 
-			Universal Larry = pdu[2];
-			Universal Terry = Larry [3];
-
-			return (Universal[]) Terry.Value;
+			return (Universal[]) pdu[2][3].Value;	// the reply PDU's varbinds
 		}
 	}
 }
