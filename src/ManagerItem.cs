@@ -1,4 +1,3 @@
-using System.Collections;
 using WelnoRel.CALDEMEX.Snmpbrowser.X690;
 
 namespace WelnoRel.CALDEMEX.Snmpbrowser
@@ -57,8 +56,6 @@ namespace WelnoRel.CALDEMEX.Snmpbrowser
         private Universal varbind31 = null;
         private Universal varbind32 = null;
         private Universal varbind33 = null;
-        private Universal varbind34 = null;
-        private ArrayList values = new ArrayList();
 
         /// <summary>
         /// Leaves the session and every slot null.
