@@ -10,8 +10,6 @@ namespace WelnoRel.CALDEMEX.Snmpbrowser
 	public class clsUtilities
 	{
 		
-		private int count=0;
-
 		public clsUtilities()
 		{
 			
@@ -32,7 +30,7 @@ namespace WelnoRel.CALDEMEX.Snmpbrowser
 				{
 				
 					string buffer = streamFile.ReadLine();
-					ds.Tables[TableName.TableName].Rows.Add(buffer.Split(char.Parse(",")));
+					ds.Tables[TableName.TableName].Rows.Add(buffer.Split(','));
 				}
 			}
 			return ds.Tables[TableName.TableName];
@@ -47,10 +45,8 @@ namespace WelnoRel.CALDEMEX.Snmpbrowser
 		{
 			
 			ArrayList a=new ArrayList();
-			String a1=str1;
-			String[]s1=a1.Split('.');
-			String a2=str2;
-			String[]s2=a2.Split('.');
+			String[]s1=str1.Split('.');
+			String[]s2=str2.Split('.');
 			uint st,st1,st2,st3,ed,ed1,ed2,ed3;
 			uint i,j;
 			try
@@ -104,8 +100,8 @@ namespace WelnoRel.CALDEMEX.Snmpbrowser
 						for(uint l=st3; l<255; l++)
 						{ 
 							str=i.ToString()+"."+j.ToString()+"."+k+"."+l;				
-							a.Add(str.ToString());
-							if(str.Equals(str2.ToString()))
+							a.Add(str);
+							if(str.Equals(str2))
 								return a;
 						}
 						st3=1;

@@ -26,27 +26,27 @@ namespace WelnoRel.CALDEMEX.Snmpbrowser
 				for(int counter=0;counter<rem;counter++)
 				{
 				
-					point1=ip.IndexOf(System.Convert.ToChar(@"."),0);
+					point1=ip.IndexOf('.',0);
 					try
 					{
 						if((System.Convert.ToInt32(ip[point1]))==(46))
 						{
 					
 							string str1 = ip.Substring(0,point1);
-							point2=ip.IndexOf(System.Convert.ToChar(@"."),point1+1);
+							point2=ip.IndexOf('.',point1+1);
 					
 							string str2=ip.Substring(point1+1,point2-point1-1);
-							point3=ip.IndexOf(System.Convert.ToChar(@"."),point2+1);
+							point3=ip.IndexOf('.',point2+1);
 					
 							string str3=ip.Substring(point2+1,point3-point2-1);
 							point4=ip.Length;
 					
 							string str4=ip.Substring(point3+1,point4-point3-1);
 
-							int i1= System.Convert.ToInt32(str1,Convert.ToByte(10));
-							int i2= System.Convert.ToInt32(str2,Convert.ToByte(10));
-							int i3= System.Convert.ToInt32(str3,Convert.ToByte(10));
-							int i4= System.Convert.ToInt32(str4,Convert.ToByte(10));
+							int i1= System.Convert.ToInt32(str1,10);
+							int i2= System.Convert.ToInt32(str2,10);
+							int i3= System.Convert.ToInt32(str3,10);
+							int i4= System.Convert.ToInt32(str4,10);
 
 							if(i1>=0&&i1<=255)
 							{
@@ -86,9 +86,9 @@ namespace WelnoRel.CALDEMEX.Snmpbrowser
 		/// </summary>
 		public bool isValidPort(int port)
 		{
-			if(System.Convert.ToInt32(port)>=0)
+			if(port>=0)
 			{
-				if(System.Convert.ToInt32(port)<=65535)
+				if(port<=65535)
 					return true;
 			}
 			return false;
